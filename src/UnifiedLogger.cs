@@ -30,7 +30,7 @@ namespace Zensaro.Core.Logging
                     
                     Logger.Write(logEntry);
             }
-            catch (System.Exception e) // Ignore Logging Exceptions 
+            catch (System.Exception) // Ignore Logging Exceptions 
             {
 
             }
@@ -46,7 +46,7 @@ namespace Zensaro.Core.Logging
                     LogEntry logEntry = InitLogEntry(Message, C, S);
                     Logger.Write(logEntry);
             }
-            catch (System.Exception e) // Ignore Logging Exceptions 
+            catch (System.Exception) // Ignore Logging Exceptions 
             {
 
             }
